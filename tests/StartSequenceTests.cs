@@ -2,32 +2,17 @@ using System.Globalization;
 using UnityEngine;
 using Xunit;
 
-// ReadyMgr, LoadingMgr and OneButtonMgr as the scene holds them, on the stand-in's frame loop with fixed steps.
+// ReadyMgr, LoadingMgr and OneButtonMgr in the example host's scene, on the stand-in's frame loop with fixed steps.
 public class StartSequenceTests
 {
-	private readonly GameObject _Loading = Hidden("Loading");
-	private readonly GameObject[] _Notice = { Hidden("Notice"), Hidden("Confirm") };
-	private readonly UILabel _Label;
+	private readonly Scene _Scene = new Scene();
+	private readonly GameObject[] _Notice;
 	private readonly FrameLoop _Loop;
 
 	public StartSequenceTests()
 	{
-		var managers = new GameObject("Managers");
-		var labelObject = new GameObject("NoticeLabel");
-		_Label = labelObject.AddComponent<UILabel>();
-		managers.AddComponent<LoadingMgr>()._Visible = new[] { _Loading };
-		OneButtonMgr notice = managers.AddComponent<OneButtonMgr>();
-		notice._Visible = _Notice;
-		notice._Label = new[] { _Label };
-		managers.AddComponent<ReadyMgr>();
-		_Loop = new FrameLoop(managers, labelObject, _Loading, _Notice[0], _Notice[1]);
-	}
-
-	private static GameObject Hidden(string name)
-	{
-		var gameObject = new GameObject(name);
-		gameObject.SetActive(false);
-		return gameObject;
+		_Notice = new[] { _Scene.Panel, _Scene.Confirm };
+		_Loop = new FrameLoop(_Scene.Objects);
 	}
 
 	private void RunUntil(double seconds)
@@ -46,17 +31,17 @@ public class StartSequenceTests
 		CultureInfo.CurrentUICulture = new CultureInfo(culture);
 		try {
 			RunUntil(1.25);
-			Assert.False(_Loading.activeSelf);
+			Assert.False(_Scene.Loading.activeSelf);
 			Assert.DoesNotContain(_Notice, gameObject => gameObject.activeSelf);
 
 			RunUntil(1.5);
-			Assert.True(_Loading.activeSelf);
+			Assert.True(_Scene.Loading.activeSelf);
 			RunUntil(1.75);
 			Assert.DoesNotContain(_Notice, gameObject => gameObject.activeSelf);
 
 			RunUntil(2.0);
 			Assert.All(_Notice, gameObject => Assert.True(gameObject.activeSelf));
-			Assert.EndsWith("\n" + message, _Label.text);
+			Assert.EndsWith("\n" + message, _Scene.Label.text);
 		} finally {
 			CultureInfo.CurrentUICulture = before;
 		}
@@ -66,7 +51,7 @@ public class StartSequenceTests
 	public void ConfirmClosesTheApp()
 	{
 		RunUntil(2.0);
-		SingleTon<OneButtonMgr>.Instance.Click_Close();
+		_Scene.Notice.Click_Close();
 		Assert.False(_Loop.running);
 	}
 }
