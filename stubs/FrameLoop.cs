@@ -1,6 +1,5 @@
 // Stand-in for Unity's player loop (Unity is not on this machine): Start before the first frame, then the
 // invokes that fall due on a game clock that the caller advances. Application.Quit ends it.
-using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -42,9 +41,7 @@ namespace UnityEngine
 				if (!running) {
 					return;
 				}
-				if (!invoke.target.Call(invoke.methodName)) {
-					Console.Error.WriteLine("Trying to Invoke method: " + invoke.target.GetType().Name + "." + invoke.methodName + " couldn't be called.");
-				}
+				invoke.target.Call(invoke.methodName);
 			}
 		}
 

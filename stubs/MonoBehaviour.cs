@@ -19,18 +19,17 @@ namespace UnityEngine
 			FrameLoop.current.Schedule(this, methodName, time);
 		}
 
-		/// <summary>Calls the named method without arguments, private or inherited ones too; false when there is none.</summary>
-		internal bool Call(string methodName)
+		/// <summary>Calls the named method without arguments, private or inherited ones too; a method that is not there is skipped.</summary>
+		internal void Call(string methodName)
 		{
 			const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 			for (Type type = GetType(); type != null; type = type.BaseType) {
 				MethodInfo method = type.GetMethod(methodName, flags, Type.EmptyTypes);
 				if (method != null) {
 					method.Invoke(this, BindingFlags.DoNotWrapExceptions, null, null, null);
-					return true;
+					return;
 				}
 			}
-			return false;
 		}
 	}
 }
