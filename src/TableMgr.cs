@@ -841,7 +841,7 @@ public class TableMgr{
 						saveMIdx = saveMIdx - MissionInfoCtl.mSelectIdx;
 						int allCount = 0;
 						int curCount = 0;
-						for( int i=0; i<12; i++)
+						for( int i=0; i<MISSION_MAX; i++)
 						{
 							if( EpisodeCtl.missionIdx[i] != -1)
 								allCount++;
@@ -884,7 +884,7 @@ public class TableMgr{
 						saveMIdx = saveMIdx - MissionInfoCtl.mSelectIdx;
 						int allCount = 0;
 						int curCount = 0;
-						for( int i=0; i<12; i++)
+						for( int i=0; i<MISSION_MAX; i++)
 						{
 							if( EpisodeCtl.missionIdx[i] != -1)
 								allCount++;
@@ -900,7 +900,7 @@ public class TableMgr{
 					saveMIdx = saveMIdx - MissionInfoCtl.mSelectIdx;
 					int allCount = 0;
 					int curCount = 0;
-					for( int i=0; i<12; i++)
+					for( int i=0; i<MISSION_MAX; i++)
 					{
 						if( EpisodeCtl.missionIdx[i] != -1)
 							allCount++;
@@ -930,7 +930,7 @@ public class TableMgr{
 						saveMIdx = saveMIdx - MissionInfoCtl.mSelectIdx;
 						int allCount = 0;
 						int curCount = 0;
-						for( int i=0; i<12; i++)
+						for( int i=0; i<MISSION_MAX; i++)
 						{
 							if( EpisodeCtl.missionIdx[i] != -1)
 								allCount++;
@@ -973,7 +973,7 @@ public class TableMgr{
 						saveMIdx = saveMIdx - MissionInfoCtl.mSelectIdx;
 						int allCount = 0;
 						int curCount = 0;
-						for( int i=0; i<12; i++)
+						for( int i=0; i<MISSION_MAX; i++)
 						{
 							if( EpisodeCtl.missionIdx[i] != -1)
 								allCount++;
@@ -989,7 +989,7 @@ public class TableMgr{
 					saveMIdx = saveMIdx - MissionInfoCtl.mSelectIdx;
 					int allCount = 0;
 					int curCount = 0;
-					for( int i=0; i<12; i++)
+					for( int i=0; i<MISSION_MAX; i++)
 					{
 						if( EpisodeCtl.missionIdx[i] != -1)
 							allCount++;
