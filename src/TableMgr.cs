@@ -2893,7 +2893,7 @@ public class TableMgr{
 		int tempTIdx = GetResearchTabType(enumType);
 		int saveIdx = idx*20+enumType;
 		// 최종 연구 데이터의 카운트
-		int[] aaa = Constant.Instance.UserGetUPInfo(saveIdx);
+		int[] upCounts = Constant.Instance.UserGetUPInfo(saveIdx);
 		// 가격에 따른 데이터 저장
 		int rtnVal = 0;
 		int rangeVal = 0;
@@ -2909,9 +2909,9 @@ public class TableMgr{
 			ResearchInstitute_Info tempRII = researchInstitute_Info[ researchTabGradeLink[tempTIdx][tempG][i] ];
 			if( tempRII.UPType == enumType ){
 				if( tempRII.PriceType1 == 0 )
-					rtnVal = tempRII.UPValue * aaa[0];
+					rtnVal = tempRII.UPValue * upCounts[0];
 				else
-					rangeVal = tempRII.UPValue * aaa[1];
+					rangeVal = tempRII.UPValue * upCounts[1];
 			}
 		}
 		return rtnVal + rangeVal;
