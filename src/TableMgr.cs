@@ -3200,7 +3200,7 @@ public class TableMgr{
 		offset = offset + 2;
 		int temp = offset;
 		offset = offset + length;
-		return BytesToStr (temp, (int)(length));
+		return BytesToStr (temp, length);
 	}
 
 	public static string Key0(){			return "1f3ee6ln";	}
